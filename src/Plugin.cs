@@ -47,7 +47,6 @@ namespace SmallTweak_DeckShuffl
                 while (enumerator.MoveNext())
                 {
                     yield return enumerator.Current;
-                    continue;
                 }
             }
 
