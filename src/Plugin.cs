@@ -4,7 +4,6 @@ using UnityEngine;
 using DiskCardGame;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 namespace SmallTweak_DeckShuffl
 {
     [BepInPlugin(PluginGuid, PluginName, PluginVersion)]
