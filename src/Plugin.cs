@@ -48,9 +48,6 @@ namespace SmallTweak_DeckShuffl
                     yield return enumerator.Current;
                 }
             }
-
-
-
         }
 
     }
